@@ -9,13 +9,12 @@ cp stubs/Choochie.exe "$d"
 p=0 f=0
 check() { if [ "$1" = "$2" ]; then p=$((p+1)); else f=$((f+1)); echo "FAIL: $3: $1"; fi; }
 cd "$t"
-out=$("$d/Launcher" x "y z"); check "$?:$out" "0:$d
+job() { out=$("$1/Launcher" x "y z"); check "$?:$out" "0:$1
 x
-y z" "quoted name"
+y z" "$2"; }
+job "$d" "quoted name"
 cp -r "$d" plain
-out=$(plain/Launcher x "y z"); check "$?:$out" "0:$t/plain
-x
-y z" "unquoted name"
+job "$t/plain" "unquoted name"
 chmod -x plain/Choochie.exe; plain/Launcher; check $? 1 "no run bit"
 rm plain/Choochie.exe; plain/Launcher; check $? 2 "absent"
 echo "$p passed, $f failed"
